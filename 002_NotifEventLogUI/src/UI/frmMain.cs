@@ -226,7 +226,7 @@ namespace NotifEventLogUI
                 }
                 drFilter.Item = Common.FilterQuery.GetItemValueFromJapanese(drUIFilter.Item);
                 drFilter.Filter = Common.FilterQuery.GetFiterValueFromJapanese(drUIFilter.Filter);
-                if (Common.FilterQuery.GetItemValueFromJapanese(drUIFilter.Item) == (int)FilterQuery.EventItem.Type) {
+                if (Common.FilterQuery.GetItemValueFromJapanese(drUIFilter.Item) == (int)FilterQuery.EventItem.EventType) {
                     drFilter.Value = Common.EventType.GetValueFromJapanese(drUIFilter.Value).ToString();
                 }
                 else {
@@ -336,7 +336,7 @@ namespace NotifEventLogUI
                         drFilterUI.Filter = Common.FilterQuery.GetFilterJapanese(drFilter.Filter);
 
                         // "値"
-                        if (drFilter.Item == (int)FilterQuery.EventItem.Type) {
+                        if (drFilter.Item == (int)FilterQuery.EventItem.EventType) {
                             drFilterUI.Value = Common.EventType.GetValueEventType((EventType.LogType)Convert.ToInt32(drFilter.Value));
                         }
                         else {
@@ -463,14 +463,14 @@ namespace NotifEventLogUI
             this.cmbItem.Items.Clear();
 
             this.cmbItem.Items.Add("");
-            this.cmbItem.Items.Add(FilterQuery.GetItemJapanese(FilterQuery.EventItem.Type));
-            this.cmbItem.Items.Add(FilterQuery.GetItemJapanese(FilterQuery.EventItem.ID));
-            this.cmbItem.Items.Add(FilterQuery.GetItemJapanese(FilterQuery.EventItem.Message));
-            this.cmbItem.Items.Add(FilterQuery.GetItemJapanese(FilterQuery.EventItem.PC));
+            this.cmbItem.Items.Add(FilterQuery.GetItemJapanese(FilterQuery.EventItem.EventType));
+            this.cmbItem.Items.Add(FilterQuery.GetItemJapanese(FilterQuery.EventItem.MachineName));
+            this.cmbItem.Items.Add(FilterQuery.GetItemJapanese(FilterQuery.EventItem.UserName));
             this.cmbItem.Items.Add(FilterQuery.GetItemJapanese(FilterQuery.EventItem.Source));
             this.cmbItem.Items.Add(FilterQuery.GetItemJapanese(FilterQuery.EventItem.Category));
-            this.cmbItem.Items.Add(FilterQuery.GetItemJapanese(FilterQuery.EventItem.Create));
-            this.cmbItem.Items.Add(FilterQuery.GetItemJapanese(FilterQuery.EventItem.Logger));
+            this.cmbItem.Items.Add(FilterQuery.GetItemJapanese(FilterQuery.EventItem.CategoryNumber));
+            this.cmbItem.Items.Add(FilterQuery.GetItemJapanese(FilterQuery.EventItem.InstanceID));
+            this.cmbItem.Items.Add(FilterQuery.GetItemJapanese(FilterQuery.EventItem.Message));
         }
 
         /// <summary>
@@ -485,18 +485,18 @@ namespace NotifEventLogUI
             this.cmbFilter.Items.Add(FilterQuery.GetFilterJapanese(1));
 
             switch (itemValue + 1) {
-                case (int)FilterQuery.EventItem.ID:
-                case (int)FilterQuery.EventItem.Message:
-                case (int)FilterQuery.EventItem.PC:
+                case (int)FilterQuery.EventItem.MachineName:
+                case (int)FilterQuery.EventItem.UserName:
                 case (int)FilterQuery.EventItem.Source:
-                case (int)FilterQuery.EventItem.Logger: {
+                case (int)FilterQuery.EventItem.Category:
+                case (int)FilterQuery.EventItem.Message: {
                     this.cmbFilter.Items.Add(FilterQuery.GetFilterJapanese(2));
                     this.cmbFilter.Items.Add(FilterQuery.GetFilterJapanese(7));
                     break;
                 }
                 case 1:
-                case (int)FilterQuery.EventItem.Category:
-                case (int)FilterQuery.EventItem.Create: {
+                case (int)FilterQuery.EventItem.CategoryNumber:
+                case (int)FilterQuery.EventItem.InstanceID: {
                     this.cmbFilter.Items.Add(FilterQuery.GetFilterJapanese(3));
                     this.cmbFilter.Items.Add(FilterQuery.GetFilterJapanese(4));
                     this.cmbFilter.Items.Add(FilterQuery.GetFilterJapanese(5));
@@ -516,7 +516,7 @@ namespace NotifEventLogUI
                 this.ChangeFormStatusFilter(FilterStatus.SelectDate);
             }
             else {
-                if (selectedItem == (int)FilterQuery.EventItem.Type - 1) {
+                if (selectedItem == (int)FilterQuery.EventItem.EventType - 1) {
                     this.SetFilterValueEventType();
                     this.ChangeFormStatusFilter(FilterStatus.SelectValueList);
                 }
@@ -535,7 +535,7 @@ namespace NotifEventLogUI
             this.cmbValue.Items.Clear();
 
             this.cmbValue.Items.Add("");
-            this.cmbValue.Items.Add(EventType.GetValueEventType(EventType.LogType.Infomation));
+            this.cmbValue.Items.Add(EventType.GetValueEventType(EventType.LogType.Information));
             this.cmbValue.Items.Add(EventType.GetValueEventType(EventType.LogType.Warning));
             this.cmbValue.Items.Add(EventType.GetValueEventType(EventType.LogType.Error));
             this.cmbValue.Items.Add(EventType.GetValueEventType(EventType.LogType.SuccessAudit));
@@ -646,7 +646,7 @@ namespace NotifEventLogUI
                     this.dtpValue.Value = Convert.ToDateTime(dgvFilter.Rows[e.RowIndex].Cells[3].Value);
                 }
                 else {
-                    if (cmbItem.SelectedIndex == (int)FilterQuery.EventItem.Type - 1) {
+                    if (cmbItem.SelectedIndex == (int)FilterQuery.EventItem.EventType - 1) {
                         cmbValue.SelectedItem = dgvFilter.Rows[e.RowIndex].Cells[3].Value.ToString();
                     }
                     else {

@@ -189,7 +189,7 @@ namespace NotifEventLogUI
         {
             // SuccessAudit
             rtxQuery.SelectedText =
-                ((int)EventType.LogType.SuccesfulAudit).ToString();
+                ((int)EventType.LogType.SuccessAudit).ToString();
 
             // クエリーTEXTにフォーカスを移す。
             rtxQuery.Focus();
