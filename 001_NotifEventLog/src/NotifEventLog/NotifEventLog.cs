@@ -156,14 +156,21 @@ namespace NotifEventLog
             //通知イベント取得リスト作成
             notif = new DSNotif();
             notif.Clear();
-            notif.ReadXml(
-                AppDomain.CurrentDomain.BaseDirectory + "\\Notif.xml"
-              );
+            try
+            {
+                notif.ReadXml(
+                    AppDomain.CurrentDomain.BaseDirectory + "\\Notif.xml"
+                  );
+            }
+            catch (Exception)
+            {
+                //Notif.xmlが存在しない、読み込めない場合は、フィルター無し（全イベント）として扱う
+            }
 
             //通知イベント絞込み状態(0:全一致、1:含む、nothing:なし)取得
             //  nothingの場合はfalse(=0:全一致 相当として扱い処理をする)
             bool filtDetail = false;
-            if (!notif.Notif[0].IsFilterDetailNull())
+            if (notif.Notif.Count != 0 && !notif.Notif[0].IsFilterDetailNull())
             {
                 filtDetail = notif.Notif[0].FilterDetail;
             }
