@@ -10,6 +10,7 @@ work=$(mktemp -d)
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null; rm -rf "$work"' EXIT
 
+mkdir -p "$work/eventlog/Application"  # Windows と同じく Application ログは始めからある
 openssl req -x509 -newkey rsa:2048 -nodes -keyout "$work/key.pem" -out "$work/cert.pem" -days 1 -subj /CN=127.0.0.1 2>/dev/null
 Xvfb -displayfd 3 -screen 0 1024x768x24 3>"$work/display" 2>/dev/null & pids+=($!)
 /usr/bin/python3 tests/mailserver.py "$work/mail" "$work/cert.pem" "$work/key.pem" >"$work/mailserver.log" 2>&1 & pids+=($!)
