@@ -53,9 +53,9 @@ namespace NotifEventLog.Tests
         }
 
         /// <summary>Application ログにテスト用のエントリを書きます。</summary>
-        public static void WriteEvent(string message, EventLogEntryType type, string source = "NotifEventLogTest")
+        public static void WriteEvent(string message, EventLogEntryType type)
         {
-            EventLog.WriteEntry(source, message, type);
+            EventLog.WriteEntry("NotifEventLogTest", message, type);
         }
 
         /// <summary>Application ログのエントリ数</summary>
