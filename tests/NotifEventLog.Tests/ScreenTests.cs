@@ -89,24 +89,26 @@ namespace NotifEventLog.Tests
                 Assert.Equal("送信先アドレスが入力されていません。", Ui.Get<ErrorProvider>(f, "erpSendAddress").GetError(address));
                 Assert.Equal(0, ds.SendList.Count);
 
-                foreach (string name in new[] { "a", "b" })
+                foreach (string name in new[] { "a", "b", "c" })
                 {
                     address.Text = name + "@example.com";
                     display.Text = name.ToUpper();
                     Ui.Click(f, "btnAddSendAdd");
                 }
-                Ui.ClickRow(f, "dgvSendList", 0);
-                Assert.Equal("a@example.com", address.Text);
-                address.Text = "c@example.com";
-                Ui.Click(f, "btnUpdateSendAdd");
+                // 行を選ばずに削除すると先頭行が消える
+                Ui.Click(f, "btnDeleteSendAdd");
                 Ui.ClickRow(f, "dgvSendList", 1);
+                Assert.Equal("c@example.com", address.Text);
+                address.Text = "d@example.com";
+                Ui.Click(f, "btnUpdateSendAdd");
+                Ui.ClickRow(f, "dgvSendList", 0);
                 Ui.Click(f, "btnDeleteSendAdd");
                 Ui.Click(f, "btnOK");
             });
 
             DSSendMailSettings.SendListRow row = Assert.Single(SavedSettings().SendList.Cast<DSSendMailSettings.SendListRow>());
-            Assert.Equal("c@example.com", Encryption.Decode(row.ToAddress));
-            Assert.Equal("A", Encryption.Decode(row.ToAddDisplay));
+            Assert.Equal("d@example.com", Encryption.Decode(row.ToAddress));
+            Assert.Equal("C", Encryption.Decode(row.ToAddDisplay));
         }
 
         /// <summary>フィルター条件を 1 行入力して追加します（andOr が null なら AND/OR を選ばない）。</summary>
@@ -150,8 +152,7 @@ namespace NotifEventLog.Tests
                 Assert.Equal(new[] { "", "情報", "警告", "エラー", "成功の監査", "失敗の監査" }, Ui.Items(f, "cmbValue"));
 
                 AddFilter(f, null, "種類", "一致", "警告");
-                // 2 行目以降は AND/OR が必須、項目も必須
-                Ui.ClickRow(f, "dgvFilter", 0);
+                // 2 行目以降は AND/OR が必須、項目も必須（行は選ばない）
                 Ui.Get<ComboBox>(f, "cmbItem").SelectedIndex = 0;
                 Ui.Click(f, "btnAddFilter");
                 Assert.Equal("AND/OR条件が選択されていません。", Ui.Get<ErrorProvider>(f, "erpANDOR").GetError(Ui.Get<ComboBox>(f, "cmbAndOr")));

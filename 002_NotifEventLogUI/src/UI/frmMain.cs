@@ -693,6 +693,10 @@ namespace NotifEventLogUI
             }
 
             dSFilterUI.FilterUI.AddFilterUIRow(drFilter);
+            // 一覧に現在行が無ければ、先頭行を現在行にする（Mono は行の追加で現在行を決めないため）
+            if (this.dgvFilter.CurrentRow == null) {
+                this.dgvFilter.CurrentCell = this.dgvFilter.Rows[0].Cells[0];
+            }
 
             // 条件リセット
             this.ClearFilterInputValue();
@@ -898,6 +902,10 @@ namespace NotifEventLogUI
             dr.ToAddDisplay = txtSendAddDisplay.Text;
 
             dSSendMailSettings.SendList.AddSendListRow(dr);
+            // 一覧に現在行が無ければ、先頭行を現在行にする（Mono は行の追加で現在行を決めないため）
+            if (this.dgvSendList.CurrentRow == null) {
+                this.dgvSendList.CurrentCell = this.dgvSendList.Rows[0].Cells[0];
+            }
 
             // 条件リセット
             this.ClearSendAddressInputValue();
