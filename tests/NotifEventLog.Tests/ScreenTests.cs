@@ -335,12 +335,14 @@ namespace NotifEventLog.Tests
                 {
                     shown = new[] { Ui.Get<RadioButton>(dialog, "rdoAssignment").Checked.ToString(),
                         Ui.Get<TextBox>(dialog, "txtTestAddress").Text, Ui.Get<TextBox>(dialog, "txtTestMessage").Text };
-                    dialog.Close();
+                    Ui.Get<TextBox>(dialog, "txtTestAddress").Text = "next@example.com";
+                    Ui.Click(dialog, "btnClose");
                 });
                 Ui.Click(f, "btnTestSend", "tbpSMTP");
-                f.Close();
+                Ui.Click(f, "btnOK");
             });
             Assert.Equal(new[] { "True", "test@example.com", m }, shown);
+            Assert.Equal("next@example.com", Encryption.Decode(((DSSendMailSettings.TestSendRow)Assert.Single(SavedSettings().TestSend)).TestAddress));
         }
 
         [Fact]

@@ -64,7 +64,7 @@ namespace NotifEventLogUI
             if (File.Exists(Application.StartupPath + @"\SendMailSettings.xml")) {
                 DSSendMailSettings dsSendTest = new DSSendMailSettings();
                 dsSendTest.ReadXml(Application.StartupPath + @"\SendMailSettings.xml");
-                dSSendMailSettings.TestSend.Merge(dsSendTest.TestSend);
+                dSSendMailSettings.TestSend.Merge(dsSendTest.TestSend, true);
             }
 
             // SMTP情報へ入力町した値を格納する。

@@ -207,6 +207,7 @@ namespace DataAccess
                     "TestSendID", typeof(int), "SendOption", typeof(int), "TestAddress", typeof(string),
                     "TestAddDisplay", typeof(string), "TestMessage", typeof(string))
             {
+                this.PrimaryKey = new DataColumn[] { this.Columns["TestSendID"] };
             }
 
             public TestSendRow NewTestSendRow()
