@@ -12,6 +12,9 @@ trap 'kill "${pids[@]}" 2>/dev/null; rm -rf "$work"' EXIT
 
 mkdir -p "$work/eventlog/Application"  # Windows と同じく Application ログは始めからある
 openssl req -x509 -newkey rsa:2048 -nodes -keyout "$work/key.pem" -out "$work/cert.pem" -days 1 -subj /CN=127.0.0.1 2>/dev/null
+# メールサーバーの証明書を Mono の証明書ストア（このテスト用の XDG_CONFIG_HOME の下）で信頼させる
+export XDG_CONFIG_HOME="$work/config"
+cert-sync --user "$work/cert.pem" >/dev/null
 Xvfb -displayfd 3 -screen 0 1024x768x24 3>"$work/display" 2>/dev/null & pids+=($!)
 /usr/bin/python3 tests/mailserver.py "$work/mail" "$work/cert.pem" "$work/key.pem" >"$work/mailserver.log" 2>&1 & pids+=($!)
 for _ in $(seq 100); do

@@ -37,11 +37,20 @@ namespace NotifEventLog.Tests
             TestEnv.WriteEvent("2 " + m + " it's here", EventLogEntryType.Warning);
             TestEnv.WriteEvent("3 " + m + " other", EventLogEntryType.Information);
             TestEnv.WriteEvent("4 " + m + " rest", EventLogEntryType.Information);
-            TestEnv.WriteNotif(true, false, null,
+            DSNotif notif = TestEnv.WriteNotif(true, false, null,
                 TestEnv.Filter(null, FilterQuery.EventItem.Message, 2, m + " it's"),
                 TestEnv.Filter(FilterQuery.AndOr.AND, FilterQuery.EventItem.EventType, 0, ((int)EventType.LogType.Error).ToString()),
                 TestEnv.Filter(FilterQuery.AndOr.OR, FilterQuery.EventItem.Message, 2, m + " other"));
 
+            Assert.Equal(new[] { "1 " + m + " it's here", "3 " + m + " other" }, Collect(m, false));
+
+            // 後に無効な通知設定があっても、有効な通知設定のフィルターで選ぶ
+            DSNotif.NotifRow disabled = notif.Notif.NewNotifRow();
+            disabled.NotifID = 2;
+            disabled.Name = string.Empty;
+            disabled.Enabled = false;
+            notif.Notif.AddNotifRow(disabled);
+            notif.WriteXml(Path.Combine(TestEnv.ServiceDir, "Notif.xml"));
             Assert.Equal(new[] { "1 " + m + " it's here", "3 " + m + " other" }, Collect(m, false));
         }
 
@@ -197,6 +206,10 @@ namespace NotifEventLog.Tests
             Exception wrongPassword = Assert.ThrowsAny<Exception>(() => new NotifMail("127.0.0.1", 465, "from@example.com", "",
                 TestEnv.ToList("to@example.com"), TestEnv.User, "wrong", true).SendTestMail("x"));
             Assert.Equal("SSL通信で接続できませんでした。", wrongPassword.Message);
+            // 証明書の名前（127.0.0.1）と違う名前のサーバーには送らない
+            Exception otherName = Assert.ThrowsAny<Exception>(() => new NotifMail("localhost", 465, "from@example.com", "",
+                TestEnv.ToList("to@example.com"), TestEnv.User, TestEnv.Password, true).SendTestMail("x"));
+            Assert.Equal("SSL通信で接続できませんでした。", otherName.Message);
         }
     }
 }

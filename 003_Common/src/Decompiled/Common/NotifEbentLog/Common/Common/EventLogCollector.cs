@@ -170,9 +170,9 @@ namespace Common
             //抽出処理後の保管場所である、dsAfterFilterが返却値となるので
             //それのAddNew的な処理を実施。
 
-            //1つのFilterが有効ではなかった場合はtrue
+            //有効なFilterが1つも無かった場合はtrue
             //戻り値が明確のため、エラー処理は行わない
-            bool invalidFilterFlag = false;
+            bool invalidFilterFlag = true;
 
             DSNotif ds = new DSNotif();
 
@@ -219,7 +219,6 @@ namespace Common
                 if (false == notifRow.Enabled)
                 {
                     //Notif.Enabled=無効の場合は、コレクションしない
-                    invalidFilterFlag = true;
                     continue;
                 }
 
@@ -229,7 +228,6 @@ namespace Common
 
                 if (notif_Filter_row.Length == 0)
                 {
-                    invalidFilterFlag = true;
                     continue;
                 }
 

@@ -290,10 +290,10 @@ namespace Common
             smtpClient.Close();            
         }
 
-        /// <summary>SSL通信(Impl.)を行う際にサーバの証明機関の検証を行わない。</summary>
+        /// <summary>SSL通信(Impl.)を行う際にサーバの証明書の検証で問題があれば、接続を中止する。</summary>
         private void smtpClient_CertificateValidation(object sender, TKMP.Net.CertificateValidationArgs e)
         {
-            e.Cancel = false;
+            e.Cancel = true;
         }
 
         /// <summary>
