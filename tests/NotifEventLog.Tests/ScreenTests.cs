@@ -71,8 +71,11 @@ namespace NotifEventLog.Tests
                 Assert.Equal("pass", Ui.Get<TextBox>(f, "txtSMTPAuthPassword").Text);
                 Assert.Equal("件名", Ui.Get<TextBox>(f, "txtSubject").Text);
                 Assert.True(Ui.Get<CheckBox>(f, "chkSsl").Checked);
-                f.Close();
+                // 数値でないポート番号は、未入力と同じく 25
+                Ui.Get<TextBox>(f, "txtPort").Text = "abc";
+                Ui.Click(f, "btnOK");
             });
+            Assert.Equal(25, SavedSettings().SMTPSetting[0].Port);
         }
 
         [Fact]

@@ -69,6 +69,7 @@ namespace NotifEventLogUI
 
             // SMTP情報へ入力町した値を格納する。
             DSSendMailSettings.SMTPSettingDataTable dtSMTPSetting = dSSendMailSettings.SMTPSetting;
+            int port;   // ポート番号（数値でない場合は、未入力と同じく25とする）
             if (dtSMTPSetting.Rows.Count == 0) {
                 DSSendMailSettings.SMTPSettingRow drSMTPSetting = dtSMTPSetting.NewSMTPSettingRow();
                 drSMTPSetting.SMTPSettingID = 1;
@@ -80,8 +81,8 @@ namespace NotifEventLogUI
                     drSMTPSetting.SMTPServer = string.Empty;
                 }
 
-                if (this.txtPort.Text.Trim().Length != 0) {
-                    drSMTPSetting.Port = Convert.ToInt32(this.txtPort.Text);
+                if (int.TryParse(this.txtPort.Text, out port)) {
+                    drSMTPSetting.Port = port;
                 }
                 else {
                     drSMTPSetting.Port = 25;
@@ -134,8 +135,8 @@ namespace NotifEventLogUI
                     dtSMTPSetting[0].SMTPServer = string.Empty;
                 }
 
-                if (this.txtPort.Text.Trim().Length != 0) {
-                    dtSMTPSetting[0].Port = Convert.ToInt32(this.txtPort.Text);
+                if (int.TryParse(this.txtPort.Text, out port)) {
+                    dtSMTPSetting[0].Port = port;
                 }
                 else {
                     dtSMTPSetting[0].Port = 25;
@@ -1032,6 +1033,7 @@ namespace NotifEventLogUI
             int.TryParse(this.txtPort.Text, out port);
             TestMailSend testMailSend = new TestMailSend(this.txtSMTPServer.Text, port, this.txtSMTPAuthUser.Text, this.txtSMTPAuthPassword.Text, this.txtFromAddress.Text, this.txtFromAddDisplay.Text, this.txtSubject.Text, this.chkSsl.Checked, this.dSSendMailSettings);
             testMailSend.ShowDialog(this);
+            testMailSend.Dispose();
         }
         #endregion
 

@@ -239,14 +239,20 @@ namespace NotifEventLogUI
 				{
 					dt[0].TestAddress = Encryption.Encode(txtTestAddress.Text);
 				}
+				else
+					dt[0].TestAddress = string.Empty;
 				if (txtTestAddDisplay.Text.Length != 0)
 				{
 					dt[0].TestAddDisplay = Encryption.Encode(txtTestAddDisplay.Text);
 				}
+				else
+					dt[0].TestAddDisplay = string.Empty;
 				if (txtTestMessage.Text.Length != 0)
 				{
 					dt[0].TestMessage = Encryption.Encode(txtTestMessage.Text);
 				}
+				else
+					dt[0].TestMessage = string.Empty;
 			}
 			Close();
 		}
