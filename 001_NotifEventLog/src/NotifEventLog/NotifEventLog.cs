@@ -84,12 +84,15 @@ namespace NotifEventLog
                 return;
             }
 
-            //通知送信関連処理
-            SendNotif();
+            //通知送信関連処理（処理が間隔より長引いた場合は、前の処理の終了を待つ）
+            lock (this.timNotifEL)
+            {
+                SendNotif();
 
-            //後片付け
-            sms.Clear();
-            sms = null;
+                //後片付け
+                sms.Clear();
+                sms = null;
+            }
         }
 
         /// <summary>
