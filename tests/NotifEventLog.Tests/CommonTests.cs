@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using Common;
 using DataAccess;
 using MimeKit;
@@ -184,17 +183,8 @@ namespace NotifEventLog.Tests
             string startTls = TestEnv.NewMarker();
             new NotifMail("127.0.0.1", 465, "from@example.com", "送信者", TestEnv.ToList("to@example.com"),
                 TestEnv.User, TestEnv.Password, true).SendTestMail(implicitSsl);
-            // STARTTLS は System.Net.Mail: テスト用の自己署名証明書を信頼させる
-            ServicePointManager.ServerCertificateValidationCallback = (s, c, ch, e) => true;
-            try
-            {
-                new NotifMail("127.0.0.1", 2587, "from@example.com", "送信者", TestEnv.ToList("to@example.com"),
-                    TestEnv.User, TestEnv.Password, true).SendMail(OneEvent(startTls));
-            }
-            finally
-            {
-                ServicePointManager.ServerCertificateValidationCallback = null;
-            }
+            new NotifMail("127.0.0.1", 2587, "from@example.com", "送信者", TestEnv.ToList("to@example.com"),
+                TestEnv.User, TestEnv.Password, true).SendMail(OneEvent(startTls));
 
             MimeMessage viaTkmp = TestEnv.FindMail(implicitSsl);
             Assert.Equal("[NotifEventLog] イベントアラーム", viaTkmp.Subject);
