@@ -8,7 +8,7 @@ using DataAccess;
 namespace Common
 {
     /// <summary>
-    /// イベントログのコレクションスクラス。
+    /// イベントログのコレクションクラス。
     /// </summary>
     public class EventLogCollector
     {
@@ -100,8 +100,7 @@ namespace Common
                 }
                 foreach (DataRow dr in dsBeforeFilter.EventLog.Select(detailquery,"EventLogID"))
                 {
-                    DSEventLog.EventLogRow eventRowAfterDetailFilter = (DSEventLog.EventLogRow)dr;
-                    dsEventLog.EventLog.ImportRow(eventRowAfterDetailFilter);
+                    dsEventLog.EventLog.ImportRow(dr);
                 }
             }
             else
@@ -155,8 +154,7 @@ namespace Common
 
             foreach (DataRow dr in dsBeforeFilter.EventLog.Select(detailFilter,"EventLogID"))
             {
-                DSEventLog.EventLogRow eventRowAfterDetailFilter = (DSEventLog.EventLogRow)dr;
-                dsEventLog.EventLog.ImportRow(eventRowAfterDetailFilter);
+                dsEventLog.EventLog.ImportRow(dr);
             }            
         }
 
@@ -223,56 +221,56 @@ namespace Common
                 }
 
                 //Notif_Filterからフィルタファイル名のリストを取得。
-                DSNotif.Notif_FilterRow[] notif_Filter_row = (DSNotif.Notif_FilterRow[])
+                DSNotif.Notif_FilterRow[] notifFilterRows = (DSNotif.Notif_FilterRow[])
                     ds.Notif_Filter.Select(string.Format("NotifID = {0}", notifRow.NotifID));
 
-                if (notif_Filter_row.Length == 0)
+                if (notifFilterRows.Length == 0)
                 {
                     continue;
                 }
 
-                StringBuilder FilterWhere1 = new StringBuilder();
-                foreach (DSNotif.Notif_FilterRow nfrow in notif_Filter_row)
+                StringBuilder filterWhere = new StringBuilder();
+                foreach (DSNotif.Notif_FilterRow nfrow in notifFilterRows)
                 {
-                    if (FilterWhere1.Length == 0)
+                    if (filterWhere.Length == 0)
                     {
-                        FilterWhere1.Append("FilterID IN ( ");
+                        filterWhere.Append("FilterID IN ( ");
                     }
                     else
                     {
-                        FilterWhere1.Append(" , ");
+                        filterWhere.Append(" , ");
                     }
-                    FilterWhere1.Append(nfrow.FilterID);
+                    filterWhere.Append(nfrow.FilterID);
                 }
-                FilterWhere1.Append(")");
+                filterWhere.Append(")");
 
                 //FilterにてFilterIDが合致するレコードを取り出す。
-                DSNotif.FilterRow[] Filter_rows = (DSNotif.FilterRow[])ds.Filter.Select(FilterWhere1.ToString(),"FilterID");
+                DSNotif.FilterRow[] filterRows = (DSNotif.FilterRow[])ds.Filter.Select(filterWhere.ToString(),"FilterID");
 
-                StringBuilder FilterQuery = new StringBuilder();
-                foreach (DSNotif.FilterRow fr in Filter_rows)
+                StringBuilder filterQuery = new StringBuilder();
+                foreach (DSNotif.FilterRow fr in filterRows)
                 {
                     if (fr.IsANDORNull() == false)
                     {
-                        FilterQuery.Append(" ");
-                        FilterQuery.Append(Common.FilterQuery.GetAndOr((Common.FilterQuery.AndOr)fr.ANDOR));
-                        FilterQuery.Append(" ");
+                        filterQuery.Append(" ");
+                        filterQuery.Append(FilterQuery.GetAndOr((FilterQuery.AndOr)fr.ANDOR));
+                        filterQuery.Append(" ");
                     }
-                    FilterQuery.Append(Common.FilterQuery.GetItem((Common.FilterQuery.EventItem)fr.Item));
-                    FilterQuery.Append(" ");
-                    FilterQuery.Append(Common.FilterQuery.GetFilter(fr.Filter));
-                    FilterQuery.Append(" '");
-                    if (Common.FilterQuery.GetFilter(fr.Filter) == "LIKE" || Common.FilterQuery.GetFilter(fr.Filter) == "NOT LIKE")
+                    filterQuery.Append(FilterQuery.GetItem((FilterQuery.EventItem)fr.Item));
+                    filterQuery.Append(" ");
+                    filterQuery.Append(FilterQuery.GetFilter(fr.Filter));
+                    filterQuery.Append(" '");
+                    if (FilterQuery.GetFilter(fr.Filter) == "LIKE" || FilterQuery.GetFilter(fr.Filter) == "NOT LIKE")
                     {
-                        FilterQuery.Append("%");
-                        FilterQuery.Append(fr.Value.Replace("'", "''"));
-                        FilterQuery.Append("%");
+                        filterQuery.Append("%");
+                        filterQuery.Append(fr.Value.Replace("'", "''"));
+                        filterQuery.Append("%");
                     }
                     else
                     {
-                        FilterQuery.Append(fr.Value.Replace("'", "''"));
+                        filterQuery.Append(fr.Value.Replace("'", "''"));
                     }
-                    FilterQuery.Append("' ");
+                    filterQuery.Append("' ");
                 }
                 
 
@@ -281,12 +279,11 @@ namespace Common
 
                 #region FilterQUERYを使用し抽出
 
-                DataRow[] dr = dsBeforeFilter.EventLog.Select(FilterQuery.ToString(),"EventLogID");
+                DataRow[] dr = dsBeforeFilter.EventLog.Select(filterQuery.ToString(),"EventLogID");
 
                 foreach (DataRow row in dr)
                 {
-                    DSEventLog.EventLogRow eventRow = (DSEventLog.EventLogRow)row;
-                    dsAfterFilter.EventLog.ImportRow(eventRow);
+                    dsAfterFilter.EventLog.ImportRow(row);
                 }
 
                 invalidFilterFlag = false;

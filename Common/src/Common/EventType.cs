@@ -62,15 +62,15 @@ namespace Common
             switch (jpStr)
             {
                 case "情報":
-                    return 0;
+                    return (int)LogType.Information;
                 case "警告":
-                    return 1;
+                    return (int)LogType.Warning;
                 case "エラー":
-                    return 2;
+                    return (int)LogType.Error;
                 case "成功の監査":
-                    return 3;
+                    return (int)LogType.SuccessAudit;
                 case "失敗の監査":
-                    return 4;
+                    return (int)LogType.FailureAudit;
                 default:
                     return -1;
             }

@@ -65,11 +65,11 @@ namespace Common
             switch (andorStr)
             {
                 case "AND":
-                    return 0;
+                    return (int)AndOr.AND;
                 case "OR":
-                    return 1;
+                    return (int)AndOr.OR;
                 default:
-                    return 0;
+                    return (int)AndOr.AND;
             }
         }
 
@@ -123,25 +123,25 @@ namespace Common
             switch (jpStr)
             {
                 case "イベントログID":
-                    return 0;
+                    return (int)EventItem.EventLogID;
                 case "日時":
-                    return 1;
+                    return (int)EventItem.TimeWritten;
                 case "種類":
-                    return 2;
+                    return (int)EventItem.EventType;
                 case "コンピュータ":
-                    return 3;
+                    return (int)EventItem.MachineName;
                 case "ユーザー":
-                    return 4;
+                    return (int)EventItem.UserName;
                 case "ソース":
-                    return 5;
+                    return (int)EventItem.Source;
                 case "カテゴリー":
-                    return 6;
+                    return (int)EventItem.Category;
                 case "カテゴリー番号":
-                    return 7;
+                    return (int)EventItem.CategoryNumber;
                 case "イベントID":
-                    return 8;
+                    return (int)EventItem.InstanceID;
                 case "メッセージ":
-                    return 9;
+                    return (int)EventItem.Message;
                 default:
                     return -1;
             }
@@ -275,7 +275,7 @@ namespace Common
         }
 
         /// <summary>Filter条件の表示名から値を取得。</summary>
-        public static int GetFiterValueFromJapanese(string jpStr)
+        public static int GetFilterValueFromJapanese(string jpStr)
         {
             switch (jpStr)
             {

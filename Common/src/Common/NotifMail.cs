@@ -106,7 +106,7 @@ namespace Common
         {
             if (ssl == true && port == 465)
             {
-                SendTestMailSssImplicit(testSendOption, testAddress, testAddDisplay, testMessage);
+                SendTestMailSslImplicit(testSendOption, testAddress, testAddDisplay, testMessage);
                 return;
             }
             SmtpClient smtpClient = new SmtpClient(host, port);
@@ -117,21 +117,21 @@ namespace Common
             }
 
             MailMessage mailMessage = new MailMessage();
-            mailMessage.From = new MailAddress(fromAddress, Get_Iso2022Jp_EncordString(fromAddressDispName));
+            mailMessage.From = new MailAddress(fromAddress, Get_Iso2022Jp_EncodeString(fromAddressDispName));
             if (testSendOption == TestMailSendOption.Assignment)
             {
                 // 送信先アドレスの登録
-                mailMessage.To.Add(new MailAddress(testAddress, Get_Iso2022Jp_EncordString(testAddDisplay)));
+                mailMessage.To.Add(new MailAddress(testAddress, Get_Iso2022Jp_EncodeString(testAddDisplay)));
             }
             else
             {
                 // 送信先アドレスの登録
                 foreach (string[] strAddress in toAddress)
                 {
-                    mailMessage.To.Add(new MailAddress(strAddress[0], Get_Iso2022Jp_EncordString(strAddress[1])));
+                    mailMessage.To.Add(new MailAddress(strAddress[0], Get_Iso2022Jp_EncodeString(strAddress[1])));
                 }
             }
-            mailMessage.Subject = Get_Iso2022Jp_EncordString(subject);
+            mailMessage.Subject = Get_Iso2022Jp_EncodeString(subject);
             mailMessage.Body = testMessage;
             mailMessage.BodyEncoding = System.Text.Encoding.GetEncoding("ISO-2022-JP");
             smtpClient.EnableSsl = ssl;
@@ -153,7 +153,7 @@ namespace Common
         /// <param name="testAddress">「送信先の指定」の送信先アドレスのテキストボックスの値</param>
         /// <param name="testAddDisplay">「送信先の指定」の送信先アドレスの表示名のテキストボックスの値</param>
         /// <param name="testMessage">テストメッセージのテキストボックスの値</param>
-        private void SendTestMailSssImplicit(TestMailSendOption testSendOption, string testAddress, string testAddDisplay, string testMessage)
+        private void SendTestMailSslImplicit(TestMailSendOption testSendOption, string testAddress, string testAddDisplay, string testMessage)
         {
             MailWriter mails = new MailWriter();
             mails.FromAddress = this.fromAddress;
@@ -202,7 +202,7 @@ namespace Common
         }
 
         /// <summary>Subjectの文字列のエンコード処理を行います</summary>
-        public static string Get_Iso2022Jp_EncordString(string targetString)
+        public static string Get_Iso2022Jp_EncodeString(string targetString)
         {
             string strAns = string.Empty;
             if (targetString.Length > 0)
@@ -232,12 +232,12 @@ namespace Common
             }
 
             MailMessage mailMessage = new MailMessage();
-            mailMessage.From = new MailAddress(fromAddress, Get_Iso2022Jp_EncordString(fromAddressDispName));
+            mailMessage.From = new MailAddress(fromAddress, Get_Iso2022Jp_EncodeString(fromAddressDispName));
             foreach (string[] strAddress in toAddress)
             {
-                mailMessage.To.Add(new MailAddress(strAddress[0], Get_Iso2022Jp_EncordString(strAddress[1])));
+                mailMessage.To.Add(new MailAddress(strAddress[0], Get_Iso2022Jp_EncodeString(strAddress[1])));
             }
-            mailMessage.Subject = Get_Iso2022Jp_EncordString(subject);
+            mailMessage.Subject = Get_Iso2022Jp_EncodeString(subject);
             mailMessage.Body = this.MakeBody(dsEventLog);
             mailMessage.BodyEncoding = System.Text.Encoding.GetEncoding("ISO-2022-JP");
             smtpClient.EnableSsl = ssl;
@@ -315,8 +315,7 @@ namespace Common
                 {
                 }
             }
-            DSNotif.SendItemDataTable dt = new DSNotif.SendItemDataTable();
-            dt = ds.SendItem;
+            DSNotif.SendItemDataTable dt = ds.SendItem;
             DSNotif.SendItemRow row;
             // イベントログの定義
             if (dt.Count == 0)

@@ -226,7 +226,7 @@ namespace NotifEventLogUI
                     drFilter.ANDOR = Common.FilterQuery.GetAndOrValue(drUIFilter.ANDOR);
                 }
                 drFilter.Item = Common.FilterQuery.GetItemValueFromJapanese(drUIFilter.Item);
-                drFilter.Filter = Common.FilterQuery.GetFiterValueFromJapanese(drUIFilter.Filter);
+                drFilter.Filter = Common.FilterQuery.GetFilterValueFromJapanese(drUIFilter.Filter);
                 if (Common.FilterQuery.GetItemValueFromJapanese(drUIFilter.Item) == (int)FilterQuery.EventItem.EventType) {
                     drFilter.Value = Common.EventType.GetValueFromJapanese(drUIFilter.Value).ToString();
                 }
