@@ -38,7 +38,7 @@ namespace NotifEventLogUI
             this.btnOr = new System.Windows.Forms.Button();
             this.btnAnd = new System.Windows.Forms.Button();
             this.grpEventType = new System.Windows.Forms.GroupBox();
-            this.btnEventTypeAudioFailure = new System.Windows.Forms.Button();
+            this.btnEventTypeAuditFailure = new System.Windows.Forms.Button();
             this.btnEventTypeAuditSuccessful = new System.Windows.Forms.Button();
             this.btnEventTypeError = new System.Windows.Forms.Button();
             this.btnEventTypeWarning = new System.Windows.Forms.Button();
@@ -196,7 +196,7 @@ namespace NotifEventLogUI
             // 
             // grpEventType
             // 
-            this.grpEventType.Controls.Add(this.btnEventTypeAudioFailure);
+            this.grpEventType.Controls.Add(this.btnEventTypeAuditFailure);
             this.grpEventType.Controls.Add(this.btnEventTypeAuditSuccessful);
             this.grpEventType.Controls.Add(this.btnEventTypeError);
             this.grpEventType.Controls.Add(this.btnEventTypeWarning);
@@ -208,15 +208,15 @@ namespace NotifEventLogUI
             this.grpEventType.TabStop = false;
             this.grpEventType.Text = "イベントの種類";
             // 
-            // btnEventTypeAudioFailure
+            // btnEventTypeAuditFailure
             // 
-            this.btnEventTypeAudioFailure.Location = new System.Drawing.Point(90, 47);
-            this.btnEventTypeAudioFailure.Name = "btnEventTypeAudioFailure";
-            this.btnEventTypeAudioFailure.Size = new System.Drawing.Size(78, 23);
-            this.btnEventTypeAudioFailure.TabIndex = 4;
-            this.btnEventTypeAudioFailure.Text = "失敗監査";
-            this.btnEventTypeAudioFailure.UseVisualStyleBackColor = true;
-            this.btnEventTypeAudioFailure.Click += new System.EventHandler(this.btnEventTypeAudioFailure_Click);
+            this.btnEventTypeAuditFailure.Location = new System.Drawing.Point(90, 47);
+            this.btnEventTypeAuditFailure.Name = "btnEventTypeAuditFailure";
+            this.btnEventTypeAuditFailure.Size = new System.Drawing.Size(78, 23);
+            this.btnEventTypeAuditFailure.TabIndex = 4;
+            this.btnEventTypeAuditFailure.Text = "失敗監査";
+            this.btnEventTypeAuditFailure.UseVisualStyleBackColor = true;
+            this.btnEventTypeAuditFailure.Click += new System.EventHandler(this.btnEventTypeAuditFailure_Click);
             // 
             // btnEventTypeAuditSuccessful
             // 
@@ -803,7 +803,7 @@ namespace NotifEventLogUI
         private System.Windows.Forms.Button btnEventTypeInformation;
         private System.Windows.Forms.GroupBox grpItem;
         private System.Windows.Forms.Button btnEventTypeAuditSuccessful;
-        private System.Windows.Forms.Button btnEventTypeAudioFailure;
+        private System.Windows.Forms.Button btnEventTypeAuditFailure;
         private System.Windows.Forms.GroupBox grpLogic;
         private System.Windows.Forms.Button btnOr;
         private System.Windows.Forms.Button btnAnd;

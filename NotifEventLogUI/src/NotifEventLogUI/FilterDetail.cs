@@ -196,7 +196,7 @@ namespace NotifEventLogUI
         }
 
         // 失敗監査ボタン押下時
-        private void btnEventTypeAudioFailure_Click(object sender, EventArgs e)
+        private void btnEventTypeAuditFailure_Click(object sender, EventArgs e)
         {
             // FailureAudit
             rtxQuery.SelectedText =

@@ -64,8 +64,8 @@ namespace NotifEventLogUI
 		/// <param name="_enableSsl">
 		/// SSL使用有無
 		/// </param>
-		/// <param name="_dtSendMailSetting">
-		/// 送信先DataTable
+		/// <param name="_dsSendMailSettings">
+		/// 送信先を持つメール送信設定のDataSet
 		/// </param>
 		/// <example>
 		/// ウインドウの生成
@@ -76,7 +76,7 @@ namespace NotifEventLogUI
 		/// </code>
 		/// </example>
 		public TestMailSend(string _smtpServer, int _port, string _smtpAuthUser, string _smtpAuthPass,
-			string _fromAddress, string _fromAddDisplay, string _subject, bool _enableSsl, DSSendMailSettings _dtSendMailSetting)
+			string _fromAddress, string _fromAddDisplay, string _subject, bool _enableSsl, DSSendMailSettings _dsSendMailSettings)
 		{
 			smtpServer = _smtpServer;
 			port = _port;
@@ -86,7 +86,7 @@ namespace NotifEventLogUI
 			fromAddDisplay = _fromAddDisplay;
 			subject = _subject;
 			enableSsl = _enableSsl;
-			sms = _dtSendMailSetting;
+			sms = _dsSendMailSettings;
 			dtTestSendList = (DSSendMailSettings.SendListDataTable)sms.SendList.Copy();
 
 			InitializeComponent();
@@ -113,7 +113,7 @@ namespace NotifEventLogUI
 			if (dtTestSend[0].IsSendOptionNull())
 				return;
 
-			if (dtTestSend[0].SendOption == 0)
+			if (dtTestSend[0].SendOption == (int)NotifMail.TestMailSendOption.Assignment)
 			{
 				rdoAssignment.Checked = true;
 				rdoSetting.Checked = false;
@@ -205,11 +205,11 @@ namespace NotifEventLogUI
 				drNew.TestSendID = 1;
 				if (rdoAssignment.Checked == true)
 				{
-					drNew.SendOption = 0;
+					drNew.SendOption = (int)NotifMail.TestMailSendOption.Assignment;
 				}
 				else
 				{
-					drNew.SendOption = 1;
+					drNew.SendOption = (int)NotifMail.TestMailSendOption.Setting;
 				}
 				if (txtTestAddress.Text.Length != 0)
 				{
@@ -229,11 +229,11 @@ namespace NotifEventLogUI
 			{
 				if (rdoAssignment.Checked == true)
 				{
-					dt[0].SendOption = 0;
+					dt[0].SendOption = (int)NotifMail.TestMailSendOption.Assignment;
 				}
 				else
 				{
-					dt[0].SendOption = 1;
+					dt[0].SendOption = (int)NotifMail.TestMailSendOption.Setting;
 				}
 				if (txtTestAddress.Text.Length != 0)
 				{

@@ -190,9 +190,9 @@ namespace NotifEventLogUI
                 drSend.ToAddDisplay = Encryption.Encode(drSend.ToAddDisplay);
             }
 
-            bool flgAddress = false;
+            bool flgFilterDetail = false;
             if ((this.dSNotif.Notif.Count > 0) && (!this.dSNotif.Notif[0].IsFilterDetailNull()) && (this.dSNotif.Notif[0].FilterDetail == true)) {
-                    flgAddress = true;
+                    flgFilterDetail = true;
             }
 
             // フィルター等を保持しているテーブルのクリア
@@ -206,12 +206,12 @@ namespace NotifEventLogUI
             drNotif.NotifID = 1;        // 常時1とする
             drNotif.Name = "";          // 現時点での名称は無し
             drNotif.Enabled = true;     // 常時有効とする
-            drNotif.FilterDetail = flgAddress; 
+            drNotif.FilterDetail = flgFilterDetail; 
             dSNotif.Notif.AddNotifRow(drNotif);
 
             int count = 0;              // フィルターIDを一意な値を保持する。
             // フィルター(Filter)の作成
-            if (flgAddress == true) {
+            if (flgFilterDetail == true) {
                 DSNotif.FilterRow drFilter = dSNotif.Filter.NewFilterRow();
                 drFilter.FilterID = count + 1;
                 drFilter.DetailQuery = this.detailQuery;
@@ -495,7 +495,7 @@ namespace NotifEventLogUI
                     this.cmbFilter.Items.Add(FilterQuery.GetFilterJapanese(7));
                     break;
                 }
-                case 1:
+                case (int)FilterQuery.EventItem.TimeWritten:
                 case (int)FilterQuery.EventItem.CategoryNumber:
                 case (int)FilterQuery.EventItem.InstanceID: {
                     this.cmbFilter.Items.Add(FilterQuery.GetFilterJapanese(3));
